@@ -6,7 +6,6 @@
 static FILE *port;
 static char err[300];
 
-// Returns a BSTR
 short *io_Err()
 {
     int n = strlen(err), i = n + 1;
